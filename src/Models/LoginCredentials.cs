@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using ServiceStack;
 using ServiceStack.Text;
 
 namespace SolmeTor.Login.Models

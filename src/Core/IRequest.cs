@@ -1,0 +1,6 @@
+namespace SolmeTor.Core
+{
+    public interface IRequest
+    {
+    }
+}

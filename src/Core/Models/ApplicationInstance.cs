@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace SolmeTor.Core.Models
+{
+    [DataContract]
+    public class ApplicationInstance
+    {
+    }
+}
