@@ -8,7 +8,7 @@ namespace SolmeTor.Login.Models
     [DataContract]
     public class UsernameAndPasswordLoginCredential
     {
-        public UsernameAndPasswordLoginCredential() : this(null, (string)null)
+        public UsernameAndPasswordLoginCredential() : this(null, null)
         {
         }
 
