@@ -45,18 +45,14 @@ namespace SolmeTor.Login.Models
 
             // Malformed JSON under the key yields null, the same as a missing entry, so callers
             // cannot tell the two apart.
-            UsernameAndPasswordLoginCredential cred;
             try
             {
-                string credJson = this[LoginCredentialType.UsernameAndPassword];
-                cred = credJson.FromJson<UsernameAndPasswordLoginCredential>();
+                return this[LoginCredentialType.UsernameAndPassword].FromJson<UsernameAndPasswordLoginCredential>();
             }
             catch
             {
                 return null;
             }
-
-            return cred;
         }
     }
 }
